@@ -23,11 +23,8 @@ namespace System.Web.Optimization
     {
         public Bundle(string virtualPath, params IBundleTransform[] transforms)
         {
-            Path = virtualPath;
             Transforms = new List<IBundleTransform>(transforms);
         }
-
-        public string Path { get; private set; }
 
         public IList<IBundleTransform> Transforms { get; private set; }
 
