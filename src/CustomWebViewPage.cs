@@ -37,7 +37,7 @@ namespace Rensatix.Framework
 
             strControl = strControl.Replace("#", id);
             strControl = strControl.Replace("etiquetalbl", etiqueta);
-            strControl = strControl.Replace("size", size);
+            strControl = strControl.Replace("col-sm-size", "col-sm-" + size);
 
             return new MvcHtmlString(strControl);
         }

@@ -41,7 +41,7 @@ namespace Rensatix.Framework
 
             strControl = strControl.Replace("#", id);
             strControl = strControl.Replace("etiquetalbl", etiqueta);
-            strControl = strControl.Replace("size", size);
+            strControl = strControl.Replace("col-sm-size", "col-sm-" + size);
 
             return new MvcHtmlString(strControl);
         }
@@ -81,7 +81,7 @@ namespace Rensatix.Framework
             strControl = strControl.Replace("rows#", rows);
             strControl = strControl.Replace("#", id);
             strControl = strControl.Replace("etiquetalbl", etiqueta);
-            strControl = strControl.Replace("size", size);
+            strControl = strControl.Replace("col-sm-size", "col-sm-" + size);
 
             return new MvcHtmlString(strControl);
         }
@@ -339,7 +339,7 @@ namespace Rensatix.Framework
             strControl = strControl.Replace("#", id);
             strControl = strControl.Replace("lbletiqueta", labellbl);
             strControl = strControl.Replace("spanetiqueta", labelspan);
-            strControl = strControl.Replace("phone", strSpanImg);
+            strControl = strControl.Replace("class=\"phone\"", "class=\"" + strSpanImg + "\"");
             strControl = strControl.Replace("placeholder=\"placeholder\"", "placeholder=\"" + placeholder + "\"");
 
             return new MvcHtmlString(strControl);
@@ -533,7 +533,7 @@ namespace Rensatix.Framework
 
             strHiperlink = strHiperlink.Replace("#", id);
             strHiperlink = strHiperlink.Replace("hlink", link);
-            strHiperlink = strHiperlink.Replace("etiqueta", etiqueta);
+            strHiperlink = strHiperlink.Replace(">etiqueta<", ">" + etiqueta + "<");
 
             return new MvcHtmlString(strHiperlink);
         }
@@ -603,8 +603,8 @@ namespace Rensatix.Framework
             }
             finally
             {
-                triple.Clear();
-                md5.Clear();
+                triple?.Clear();
+                md5?.Clear();
             }
 
             if (resultsBytes != null)
@@ -632,7 +632,7 @@ namespace Rensatix.Framework
 
             for (int i = 0; i < arrLabels.Length; i++)
             {
-                if (string.IsNullOrEmpty(arrClases[i]))
+                if (i >= arrClases.Length || string.IsNullOrEmpty(arrClases[i]))
                 {
                     strThs += @"<th>labelth</th>";
                     strThs = strThs.Replace("labelth", arrLabels[i]);

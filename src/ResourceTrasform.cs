@@ -40,7 +40,7 @@ namespace Rensatix.Framework
                 {
                     using (StreamReader reader = new StreamReader(executingAssembly.GetManifestResourceStream(name)))
                     {
-                        strContent += reader.ReadToEnd();
+                        strContent += reader.ReadToEnd() + Environment.NewLine + (_format == ".js" ? ";" : string.Empty);
                     }
                 }
             }

@@ -154,6 +154,7 @@ namespace Rensatix.Framework.Tests
         {
             string html = RensatixHelper.HyperLink("Ayuda", "http://localhost/ayuda", "Ver ayuda").ToString();
             Assert.Contains(@"<a class=""col-sm-4"" id=""hplAyuda"" target=""_blank"" href=""http://localhost/ayuda"" >Ver ayuda</a>", html);
+            Assert.Contains(@"href=""/Reportes/etiquetas"" >Descargar</a>", RensatixHelper.HyperLink("Reportes", "/Reportes/etiquetas", "Descargar").ToString());
         }
 
         [Fact]
